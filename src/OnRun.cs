@@ -39,6 +39,8 @@ public class OnRun : MonoBehaviour
                 if (grid[i, j] != null && grid[i, j].GetComponent<IDIntoComponent>().identifier == MyComponents.Battery)
                 {
                     isAdjacent = true;
+                    finished = false;
+                    aux = new List<int>();
                     // On the first pass it probes the battery's four neighbours. After that it
                     // steps around the last probed point.
                     while (!finished)
