@@ -107,10 +107,17 @@ public class OnRun : MonoBehaviour
                             if(inside && grid[x,y] != null)
                             {
                                 isObject = false;
+                                // A wireVGND cell already on the path is not turned onto again, so
+                                // the trace never steps back and forth between two of them.
+                                bool visited = false;
+                                for (int p = 0; p < aux.Count; p += 2)
+                                {
+                                    visited |= aux[p] == x && aux[p + 1] == y;
+                                }
                                 aux.Add(x);
                                 aux.Add(y);
 
-                                if (grid[x, y].GetComponent<IDIntoComponent>().identifier == MyComponents.wireVGND)
+                                if (!visited && grid[x, y].GetComponent<IDIntoComponent>().identifier == MyComponents.wireVGND)
                                 {
 
                                     // Setting k to 3 ends this sweep after the current cell.
@@ -120,7 +127,7 @@ public class OnRun : MonoBehaviour
                                 {
                                     grid[x, y].GetComponent<Light>().enabled = true;
                                     finished = true;
-                                    arrayOfSystems.Add(aux);
+                                    arrayOfSystems.Add(new List<int>(aux));
 
                                 } 
 

@@ -47,9 +47,10 @@ public class GameTests
     }
 
     [Fact]
-    public void WireVgndBelowABatteryTurnsThePathDown()
+    public void WireVgndCellsTurnThePathDown()
     {
         Assert.True(Lit(Run("10", "40", "50"), 2, 0));
+        Assert.True(Lit(Run("14", "04", "05"), 2, 1));
     }
 
     [Fact]
