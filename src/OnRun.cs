@@ -27,7 +27,7 @@ public class OnRun : MonoBehaviour
         int y = 0;
         bool finished = false;
         bool isAdjacent;
-        bool isObject;
+        bool isEmpty;
         // Holds visited cells as flat pairs, so a path through (2,3) then (2,4) is stored as
         // 2,3,2,4.
         List<int> aux = new List<int>();
@@ -45,7 +45,7 @@ public class OnRun : MonoBehaviour
                     // steps around the last probed point.
                     while (!finished)
                     {
-                        isObject = true;
+                        isEmpty = true;
                         for(int k = 0; k < 4; k++)
                         {
                             switch (k)
@@ -106,7 +106,7 @@ public class OnRun : MonoBehaviour
                             bool inside = x >= 0 && x < grid.GetLength(0) && y >= 0 && y < grid.GetLength(1);
                             if(inside && grid[x,y] != null)
                             {
-                                isObject = false;
+                                isEmpty = false;
                                 // A wireVGND cell already on the path is not turned onto again, so
                                 // the trace never steps back and forth between two of them.
                                 bool visited = false;
@@ -134,7 +134,7 @@ public class OnRun : MonoBehaviour
                             }
                             // The loop stops when a whole sweep of four directions found no
                             // occupied cell.
-                            if(k == 3 && isObject)
+                            if(k == 3 && isEmpty)
                                 finished = true;
 
                         }
